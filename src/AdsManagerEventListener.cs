@@ -148,6 +148,9 @@ public class AdsManagerEventListener : MonoBehaviour
 		// Fired when the video player has successfully played the rewarded video.
 		MoPubManager.onRewardedVideoShownEvent -= onRewardedVideoShownEvent;
 
+		// Fired when a rewarded video is clicked
+		MoPubManager.onRewardedVideoClickedEvent -= onRewardedVideoClickedEvent;
+
 		// Fired when the video player encounters errors during playback
 		MoPubManager.onRewardedVideoFailedToPlayEvent -= onRewardedVideoFailedToPlayEvent;
 

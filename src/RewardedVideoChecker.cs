@@ -58,7 +58,12 @@ public class RewardedVideoChecker : MonoBehaviour {
 	{
 		rewardedNotAvailableDlg.SetActive (false);
 	}
+	/// <summary>
+	/// A video watched to its end adds 100 coins to the total kept under "Coins" and shows it.
+	/// </summary>
 	public void ExecuteRewardedCode(){
-
+		int total = PlayerPrefs.GetInt ("Coins", 0) + 100;
+		PlayerPrefs.SetInt ("Coins", total);
+		coins.text = total.ToString ();
 	}
 }
