@@ -25,6 +25,7 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object target) { }
 
+		// Destroys a whole GameObject, the only kind the scene's caller hands in.
 		public static void Destroy(Object obj)
 		{
 			GameObject go = obj as GameObject;
