@@ -45,10 +45,10 @@ public class Scene
 		interstitialPanel.AddComponent<ShowInterstitial>();
 
 		count = Make("Collector").AddComponent<CountSelection>();
-		count._objectiveImage = Images("ObjectiveImage");
-		count.objectiveText = Texts("ObjectiveText");
-		count.dialogueImage = Images("DialogueImage");
-		count.dialogueText = Texts("DialogueText");
+		count._objectiveImage = Slots<Image>("ObjectiveImage");
+		count.objectiveText = Slots<Text>("ObjectiveText");
+		count.dialogueImage = Slots<Image>("DialogueImage");
+		count.dialogueText = Slots<Text>("DialogueText");
 		count.cabbage = Art("cabbage");
 		count.pumpkin = Art("pumpkin");
 		count.corn = Art("corn");
@@ -135,20 +135,13 @@ public class Scene
 		return go;
 	}
 
-	Image[] Images(string name)
+	// The five slots of a panel, each on its own object: name0 to name4.
+	T[] Slots<T>(string name) where T : Component, new()
 	{
-		Image[] images = new Image[5];
+		T[] slots = new T[5];
 		for (int i = 0; i < 5; i++)
-			images[i] = Make(name + i).AddComponent<Image>();
-		return images;
-	}
-
-	Text[] Texts(string name)
-	{
-		Text[] texts = new Text[5];
-		for (int i = 0; i < 5; i++)
-			texts[i] = Make(name + i).AddComponent<Text>();
-		return texts;
+			slots[i] = Make(name + i).AddComponent<T>();
+		return slots;
 	}
 
 	// Blank placeholder art: a sprite that carries only its name.
