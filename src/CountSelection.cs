@@ -473,12 +473,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = box;
                 _objectiveImage[3].GetComponent<Image>().sprite = straw;
                 _objectiveImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                // An int ToString() followed by concatenation gives the same text as concatenating
-                // the int directly. For example, 0 carrots shows "0/5" either way.
-                objectiveText[0].text = carrotcount + "/" + 5.ToString();
-                objectiveText[1].text = watermeloncount + "/" + 4.ToString();
+                objectiveText[0].text = carrotcount + "/" + 5;
+                objectiveText[1].text = watermeloncount + "/" + 4;
                 objectiveText[2].text = Boxcount + "/" + 2;
-                objectiveText[3].text = strawcount + "/" + 2.ToString();
+                objectiveText[3].text = strawcount + "/" + 2;
 
                 objectiveText[4].text = waterbarrel + "/" + 2;
 
@@ -489,10 +487,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = box;
                 dialogueImage[3].GetComponent<Image>().sprite = straw;
                 dialogueImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                dialogueText[0].text =carrotcount +"/"+ 5.ToString();
-                dialogueText[1].text = watermeloncount + "/" + 4.ToString();
+                dialogueText[0].text =carrotcount +"/"+ 5;
+                dialogueText[1].text = watermeloncount + "/" + 4;
                 dialogueText[2].text = Boxcount + "/" + 2;
-                dialogueText[3].text = strawcount + "/" + 2.ToString();
+                dialogueText[3].text = strawcount + "/" + 2;
                 dialogueText[4].text = waterbarrel + "/" + 2;
 
                 break;
@@ -504,10 +502,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = pack;
                 _objectiveImage[3].GetComponent<Image>().sprite = cabbage;
                 _objectiveImage[4].GetComponent<Image>().sprite = watermelon;
-                objectiveText[0].text = carrotcount + "/" + 6.ToString();
-                objectiveText[1].text = Boxcount + "/" + 3.ToString();
+                objectiveText[0].text = carrotcount + "/" + 6;
+                objectiveText[1].text = Boxcount + "/" + 3;
                 objectiveText[2].text = packcount + "/" + 3;
-                objectiveText[3].text = cabbagecount + "/" + 2.ToString();
+                objectiveText[3].text = cabbagecount + "/" + 2;
 
                 objectiveText[4].text = watermeloncount + "/" + 3;
 
@@ -516,10 +514,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = pack;
                 dialogueImage[3].GetComponent<Image>().sprite = cabbage;
                 dialogueImage[4].GetComponent<Image>().sprite = watermelon;
-                dialogueText[0].text = carrotcount + "/" + 6.ToString();
-                dialogueText[1].text = Boxcount + "/" + 3.ToString();
+                dialogueText[0].text = carrotcount + "/" + 6;
+                dialogueText[1].text = Boxcount + "/" + 3;
                 dialogueText[2].text = packcount + "/" + 3;
-                dialogueText[3].text = cabbagecount + "/" + 2.ToString();
+                dialogueText[3].text = cabbagecount + "/" + 2;
 
                 dialogueText[4].text = watermeloncount + "/" + 3;
 
@@ -532,10 +530,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = corn;
                 _objectiveImage[3].GetComponent<Image>().sprite = pumpkin;
                 _objectiveImage[4].GetComponent<Image>().sprite = fence;
-                objectiveText[0].text = Boxcount + "/" + 4.ToString();
-                objectiveText[1].text = sunflowercount + "/" + 3.ToString();
+                objectiveText[0].text = Boxcount + "/" + 4;
+                objectiveText[1].text = sunflowercount + "/" + 3;
                 objectiveText[2].text = corncount + "/" + 5;
-                objectiveText[3].text = pumpkincount + "/" + 4.ToString();
+                objectiveText[3].text = pumpkincount + "/" + 4;
 
                 objectiveText[4].text = fencecount + "/" + 10;
 
@@ -544,10 +542,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = corn;
                 dialogueImage[3].GetComponent<Image>().sprite = pumpkin;
                 dialogueImage[4].GetComponent<Image>().sprite = fence;
-                dialogueText[0].text = Boxcount + "/" + 4.ToString();
-                dialogueText[1].text = sunflowercount + "/" + 3.ToString();
+                dialogueText[0].text = Boxcount + "/" + 4;
+                dialogueText[1].text = sunflowercount + "/" + 3;
                 dialogueText[2].text = corncount + "/" + 5;
-                dialogueText[3].text = pumpkincount + "/" + 4.ToString();
+                dialogueText[3].text = pumpkincount + "/" + 4;
 
                 dialogueText[4].text = fencecount + "/" + 10;
 
@@ -561,10 +559,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = corn;
                 _objectiveImage[3].GetComponent<Image>().sprite = sunflower;
                 _objectiveImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                objectiveText[0].text = pumpkincount + "/" + 5.ToString();
-                objectiveText[1].text = cabbagecount + "/" + 4.ToString();
+                objectiveText[0].text = pumpkincount + "/" + 5;
+                objectiveText[1].text = cabbagecount + "/" + 4;
                 objectiveText[2].text = corncount + "/" + 5;
-                objectiveText[3].text = sunflowercount + "/" + 2.ToString();
+                objectiveText[3].text = sunflowercount + "/" + 2;
 
                 objectiveText[4].text = waterbarrel + "/" + 10;
 
@@ -573,10 +571,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = corn;
                 dialogueImage[3].GetComponent<Image>().sprite = sunflower;
                 dialogueImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                dialogueText[0].text = pumpkincount + "/" + 5.ToString();
-                dialogueText[1].text = cabbagecount + "/" + 4.ToString();
+                dialogueText[0].text = pumpkincount + "/" + 5;
+                dialogueText[1].text = cabbagecount + "/" + 4;
                 dialogueText[2].text = corncount + "/" + 5;
-                dialogueText[3].text = sunflowercount + "/" + 2.ToString();
+                dialogueText[3].text = sunflowercount + "/" + 2;
 
                 dialogueText[4].text = waterbarrel + "/" + 10;
 
@@ -590,10 +588,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = gascylinder;
                 _objectiveImage[3].GetComponent<Image>().sprite = barrel;
                 _objectiveImage[4].GetComponent<Image>().sprite = sunflower;
-                objectiveText[0].text = fencecount + "/" + 5.ToString();
-                objectiveText[1].text = waterbarrel + "/" + 8.ToString();
+                objectiveText[0].text = fencecount + "/" + 5;
+                objectiveText[1].text = waterbarrel + "/" + 8;
                 objectiveText[2].text = gascylindercount + "/" + 2;
-                objectiveText[3].text = barrelcount + "/" + 2.ToString();
+                objectiveText[3].text = barrelcount + "/" + 2;
 
                 objectiveText[4].text = sunflowercount + "/" + 10;
 
@@ -602,10 +600,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = gascylinder;
                 dialogueImage[3].GetComponent<Image>().sprite = barrel;
                 dialogueImage[4].GetComponent<Image>().sprite = sunflower;
-                dialogueText[0].text = fencecount + "/" + 5.ToString();
-                dialogueText[1].text = waterbarrel + "/" + 8.ToString();
+                dialogueText[0].text = fencecount + "/" + 5;
+                dialogueText[1].text = waterbarrel + "/" + 8;
                 dialogueText[2].text = gascylindercount + "/" + 2;
-                dialogueText[3].text = barrelcount + "/" + 2.ToString();
+                dialogueText[3].text = barrelcount + "/" + 2;
 
                 dialogueText[4].text = sunflowercount + "/" + 10;
 
@@ -619,10 +617,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = watermelon;
                 _objectiveImage[3].GetComponent<Image>().sprite = straw;
                 _objectiveImage[4].GetComponent<Image>().sprite = sunflower;
-                objectiveText[0].text = fencecount + "/" + 10.ToString();
-                objectiveText[1].text = cabbagecount + "/" + 5.ToString();
+                objectiveText[0].text = fencecount + "/" + 10;
+                objectiveText[1].text = cabbagecount + "/" + 5;
                 objectiveText[2].text = watermeloncount + "/" + 4;
-                objectiveText[3].text = strawcount + "/" + 2.ToString();
+                objectiveText[3].text = strawcount + "/" + 2;
 
                 objectiveText[4].text = sunflowercount + "/" + 20;
 
@@ -631,10 +629,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = watermelon;
                 dialogueImage[3].GetComponent<Image>().sprite = straw;
                 dialogueImage[4].GetComponent<Image>().sprite = sunflower;
-                dialogueText[0].text = fencecount + "/" + 10.ToString();
-                dialogueText[1].text = cabbagecount + "/" + 5.ToString();
+                dialogueText[0].text = fencecount + "/" + 10;
+                dialogueText[1].text = cabbagecount + "/" + 5;
                 dialogueText[2].text = watermeloncount + "/" + 4;
-                dialogueText[3].text = strawcount + "/" + 2.ToString();
+                dialogueText[3].text = strawcount + "/" + 2;
 
                 dialogueText[4].text = sunflowercount + "/" + 20;
 
@@ -648,10 +646,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = corn;
                 _objectiveImage[3].GetComponent<Image>().sprite = cabbage;
                 _objectiveImage[4].GetComponent<Image>().sprite = straw;
-                objectiveText[0].text = packcount + "/" + 4.ToString();
-                objectiveText[1].text = carrotcount + "/" + 6.ToString();
+                objectiveText[0].text = packcount + "/" + 4;
+                objectiveText[1].text = carrotcount + "/" + 6;
                 objectiveText[2].text = corncount + "/" + 10;
-                objectiveText[3].text = cabbagecount + "/" + 4.ToString();
+                objectiveText[3].text = cabbagecount + "/" + 4;
 
                 objectiveText[4].text = strawcount + "/" + 10;
 
@@ -660,10 +658,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = corn;
                 dialogueImage[3].GetComponent<Image>().sprite = cabbage;
                 dialogueImage[4].GetComponent<Image>().sprite = straw;
-                dialogueText[0].text = packcount + "/" + 4.ToString();
-                dialogueText[1].text = carrotcount + "/" + 6.ToString();
+                dialogueText[0].text = packcount + "/" + 4;
+                dialogueText[1].text = carrotcount + "/" + 6;
                 dialogueText[2].text = corncount + "/" + 10;
-                dialogueText[3].text = cabbagecount + "/" + 4.ToString();
+                dialogueText[3].text = cabbagecount + "/" + 4;
 
                 dialogueText[4].text = strawcount + "/" + 10;
 
@@ -676,10 +674,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = corn;
                 _objectiveImage[3].GetComponent<Image>().sprite = box;
                 _objectiveImage[4].GetComponent<Image>().sprite = pumpkin;
-                objectiveText[0].text = strawcount + "/" + 5.ToString();
-                objectiveText[1].text = fencecount + "/" + 8.ToString();
+                objectiveText[0].text = strawcount + "/" + 5;
+                objectiveText[1].text = fencecount + "/" + 8;
                 objectiveText[2].text = corncount + "/" + 10;
-                objectiveText[3].text = Boxcount + "/" + 4.ToString();
+                objectiveText[3].text = Boxcount + "/" + 4;
 
                 objectiveText[4].text = pumpkincount + "/" + 10;
 
@@ -688,10 +686,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = corn;
                 dialogueImage[3].GetComponent<Image>().sprite = box;
                 dialogueImage[4].GetComponent<Image>().sprite = pumpkin;
-                dialogueText[0].text = strawcount + "/" + 5.ToString();
-                dialogueText[1].text = fencecount + "/" + 8.ToString();
+                dialogueText[0].text = strawcount + "/" + 5;
+                dialogueText[1].text = fencecount + "/" + 8;
                 dialogueText[2].text = corncount + "/" + 10;
-                dialogueText[3].text = Boxcount + "/" + 4.ToString();
+                dialogueText[3].text = Boxcount + "/" + 4;
 
                 dialogueText[4].text = pumpkincount + "/" + 10;
                 break;
@@ -704,10 +702,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = carrot;
                 _objectiveImage[3].GetComponent<Image>().sprite = pumpkin;
                 _objectiveImage[4].GetComponent<Image>().sprite = corn;
-                objectiveText[0].text = watermeloncount + "/" + 5.ToString();
-                objectiveText[1].text = cabbagecount + "/" + 5.ToString();
+                objectiveText[0].text = watermeloncount + "/" + 5;
+                objectiveText[1].text = cabbagecount + "/" + 5;
                 objectiveText[2].text = carrotcount + "/" + 5;
-                objectiveText[3].text = pumpkincount + "/" + 5.ToString();
+                objectiveText[3].text = pumpkincount + "/" + 5;
 
                 objectiveText[4].text = corncount + "/" + 20;
 
@@ -716,10 +714,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = carrot;
                 dialogueImage[3].GetComponent<Image>().sprite = pumpkin;
                 dialogueImage[4].GetComponent<Image>().sprite = corn;
-                dialogueText[0].text = watermeloncount + "/" + 5.ToString();
-                dialogueText[1].text = cabbagecount + "/" + 5.ToString();
+                dialogueText[0].text = watermeloncount + "/" + 5;
+                dialogueText[1].text = cabbagecount + "/" + 5;
                 dialogueText[2].text = carrotcount + "/" + 5;
-                dialogueText[3].text = pumpkincount + "/" + 5.ToString();
+                dialogueText[3].text = pumpkincount + "/" + 5;
 
                 dialogueText[4].text = corncount + "/" + 20;
 
@@ -732,10 +730,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = gascylinder;
                 _objectiveImage[3].GetComponent<Image>().sprite = corn;
                 _objectiveImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                objectiveText[0].text = fencecount + "/" + 10.ToString();
-                objectiveText[1].text = packcount + "/" + 4.ToString();
+                objectiveText[0].text = fencecount + "/" + 10;
+                objectiveText[1].text = packcount + "/" + 4;
                 objectiveText[2].text = gascylindercount + "/" + 10;
-                objectiveText[3].text = corncount + "/" + 10.ToString();
+                objectiveText[3].text = corncount + "/" + 10;
 
                 objectiveText[4].text = waterbarrel + "/" + 10;
 
@@ -744,10 +742,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = gascylinder;
                 dialogueImage[3].GetComponent<Image>().sprite = corn;
                 dialogueImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                dialogueText[0].text = fencecount + "/" + 10.ToString();
-                dialogueText[1].text = packcount + "/" + 4.ToString();
+                dialogueText[0].text = fencecount + "/" + 10;
+                dialogueText[1].text = packcount + "/" + 4;
                 dialogueText[2].text = gascylindercount + "/" + 10;
-                dialogueText[3].text = corncount + "/" + 10.ToString();
+                dialogueText[3].text = corncount + "/" + 10;
 
                 dialogueText[4].text = waterbarrel + "/" + 10;
                 break;
@@ -759,10 +757,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = box;
                 _objectiveImage[3].GetComponent<Image>().sprite = carrot;
                 _objectiveImage[4].GetComponent<Image>().sprite = watermelon;
-                objectiveText[0].text = pumpkincount + "/" + 5.ToString();
-                objectiveText[1].text = strawcount + "/" + 13.ToString();
+                objectiveText[0].text = pumpkincount + "/" + 5;
+                objectiveText[1].text = strawcount + "/" + 13;
                 objectiveText[2].text = Boxcount + "/" + 10;
-                objectiveText[3].text = carrotcount + "/" + 10.ToString();
+                objectiveText[3].text = carrotcount + "/" + 10;
 
                 objectiveText[4].text = watermeloncount + "/" + 10;
 
@@ -771,10 +769,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = box;
                 dialogueImage[3].GetComponent<Image>().sprite = carrot;
                 dialogueImage[4].GetComponent<Image>().sprite = watermelon;
-                dialogueText[0].text = pumpkincount + "/" + 5.ToString();
-                dialogueText[1].text = strawcount + "/" + 13.ToString();
+                dialogueText[0].text = pumpkincount + "/" + 5;
+                dialogueText[1].text = strawcount + "/" + 13;
                 dialogueText[2].text = Boxcount + "/" + 10;
-                dialogueText[3].text = carrotcount + "/" + 10.ToString();
+                dialogueText[3].text = carrotcount + "/" + 10;
 
                 dialogueText[4].text = watermeloncount + "/" + 10;
                 break;
@@ -786,10 +784,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = straw;
                 _objectiveImage[3].GetComponent<Image>().sprite = _waterbarrel;
                 _objectiveImage[4].GetComponent<Image>().sprite = gascylinder;
-                objectiveText[0].text = carrotcount+ "/"+13.ToString();
-                objectiveText[1].text = Boxcount + "/" +8.ToString();
+                objectiveText[0].text = carrotcount+ "/"+13;
+                objectiveText[1].text = Boxcount + "/" +8;
                 objectiveText[2].text = strawcount+"/"+8;
-                objectiveText[3].text = waterbarrel + "/" + 20.ToString();
+                objectiveText[3].text = waterbarrel + "/" + 20;
 
                 objectiveText[4].text = gascylindercount + "/" + 2;
 
@@ -798,10 +796,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = straw;
                 dialogueImage[3].GetComponent<Image>().sprite = _waterbarrel;
                 dialogueImage[4].GetComponent<Image>().sprite = gascylinder;
-                dialogueText[0].text = carrotcount + "/" + 13.ToString();
-                dialogueText[1].text = Boxcount + "/" + 8.ToString();
+                dialogueText[0].text = carrotcount + "/" + 13;
+                dialogueText[1].text = Boxcount + "/" + 8;
                 dialogueText[2].text = strawcount + "/" + 8;
-                dialogueText[3].text = waterbarrel + "/" + 20.ToString();
+                dialogueText[3].text = waterbarrel + "/" + 20;
 
                 dialogueText[4].text = gascylindercount + "/" + 2;
                 break;
@@ -814,10 +812,10 @@ public class CountSelection : MonoBehaviour
                     _objectiveImage[2].GetComponent<Image>().sprite = pumpkin;
                     _objectiveImage[3].GetComponent<Image>().sprite = cabbage;
                     _objectiveImage[4].GetComponent<Image>().sprite = corn;
-                    objectiveText[0].text = fencecount + "/" + 15.ToString();
-                    objectiveText[1].text = watermeloncount + "/" + 15.ToString();
+                    objectiveText[0].text = fencecount + "/" + 15;
+                    objectiveText[1].text = watermeloncount + "/" + 15;
                     objectiveText[2].text = pumpkincount + "/" + 15;
-                    objectiveText[3].text = cabbagecount + "/" + 15.ToString();
+                    objectiveText[3].text = cabbagecount + "/" + 15;
 
                     objectiveText[4].text = corncount + "/" + 15;
 
@@ -826,10 +824,10 @@ public class CountSelection : MonoBehaviour
                     dialogueImage[2].GetComponent<Image>().sprite = pumpkin;
                     dialogueImage[3].GetComponent<Image>().sprite = cabbage;
                     dialogueImage[4].GetComponent<Image>().sprite = corn;
-                    dialogueText[0].text = fencecount + "/" + 15.ToString();
-                    dialogueText[1].text = watermeloncount + "/" + 15.ToString();
+                    dialogueText[0].text = fencecount + "/" + 15;
+                    dialogueText[1].text = watermeloncount + "/" + 15;
                     dialogueText[2].text = pumpkincount + "/" + 15;
-                    dialogueText[3].text = cabbagecount + "/" + 15.ToString();
+                    dialogueText[3].text = cabbagecount + "/" + 15;
 
                     dialogueText[4].text = corncount + "/" + 15;
                    
@@ -843,24 +841,24 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = barrel;
                 _objectiveImage[3].GetComponent<Image>().sprite = fence;
                 _objectiveImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                objectiveText[0].text = carrotcount + "/" + 20.ToString();
-                objectiveText[1].text = sunflowercount + "/" + 20.ToString();
+                objectiveText[0].text = carrotcount + "/" + 20;
+                objectiveText[1].text = sunflowercount + "/" + 20;
                 objectiveText[2].text = barrelcount + "/" + 20;
-                objectiveText[3].text = fencecount + "/" + 30.ToString();
+                objectiveText[3].text = fencecount + "/" + 30;
 
-                objectiveText[4].text = waterbarrel + "/" + 15.ToString();
+                objectiveText[4].text = waterbarrel + "/" + 15;
 
                 dialogueImage[0].GetComponent<Image>().sprite = carrot;
                 dialogueImage[1].GetComponent<Image>().sprite = sunflower;
                 dialogueImage[2].GetComponent<Image>().sprite = barrel;
                 dialogueImage[3].GetComponent<Image>().sprite = fence;
                 dialogueImage[4].GetComponent<Image>().sprite = _waterbarrel;
-                dialogueText[0].text = carrotcount + "/" + 20.ToString();
-                dialogueText[1].text = sunflowercount + "/" + 20.ToString();
+                dialogueText[0].text = carrotcount + "/" + 20;
+                dialogueText[1].text = sunflowercount + "/" + 20;
                 dialogueText[2].text = barrelcount + "/" + 20;
-                dialogueText[3].text = fencecount + "/" + 30.ToString();
+                dialogueText[3].text = fencecount + "/" + 30;
 
-                dialogueText[4].text = waterbarrel + "/" + 15.ToString();
+                dialogueText[4].text = waterbarrel + "/" + 15;
 
                 break;
             // This order must match LevelSelection case 14: carrot, watermelon, pumpkin, fence,
@@ -872,10 +870,10 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[2].GetComponent<Image>().sprite = pumpkin;
                 _objectiveImage[3].GetComponent<Image>().sprite = fence;
                 _objectiveImage[4].GetComponent<Image>().sprite = sunflower;
-                objectiveText[0].text = carrotcount + "/" + 15.ToString();
-                objectiveText[1].text = watermeloncount + "/" + 20.ToString();
+                objectiveText[0].text = carrotcount + "/" + 15;
+                objectiveText[1].text = watermeloncount + "/" + 20;
                 objectiveText[2].text = pumpkincount + "/" + 20;
-                objectiveText[3].text = fencecount + "/" + 30.ToString();
+                objectiveText[3].text = fencecount + "/" + 30;
 
                 objectiveText[4].text = sunflowercount + "/" + 25;
 
@@ -884,10 +882,10 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[2].GetComponent<Image>().sprite = pumpkin;
                 dialogueImage[3].GetComponent<Image>().sprite = fence;
                 dialogueImage[4].GetComponent<Image>().sprite = sunflower;
-                dialogueText[0].text = carrotcount + "/" + 15.ToString();
-                dialogueText[1].text = watermeloncount + "/" + 20.ToString();
+                dialogueText[0].text = carrotcount + "/" + 15;
+                dialogueText[1].text = watermeloncount + "/" + 20;
                 dialogueText[2].text = pumpkincount + "/" + 20;
-                dialogueText[3].text = fencecount + "/" + 30.ToString();
+                dialogueText[3].text = fencecount + "/" + 30;
 
                 dialogueText[4].text = sunflowercount + "/" + 25;
                 break;
