@@ -20,11 +20,9 @@ public class CountSelection : MonoBehaviour
     public Text[] dialogueText;
 
     /// <summary>
-    /// There is one counter per item type, and each only ever goes up. waterbarrel is a counter
-    /// like the others, despite lacking the "count" suffix. The similarly named sprite field is
-    /// _waterbarrel.
+    /// There is one counter per item type, and each only ever goes up.
     /// </summary>
-    private int carrotcount = 0, Boxcount = 0, strawcount = 0, packcount = 0, corncount = 0, fencecount = 0, barrelcount = 0, gascylindercount = 0, sunflowercount = 0, cabbagecount = 0, watermeloncount = 0, pumpkincount = 0, waterbarrel = 0;
+    private int carrotcount = 0, Boxcount = 0, strawcount = 0, packcount = 0, corncount = 0, fencecount = 0, barrelcount = 0, gascylindercount = 0, sunflowercount = 0, cabbagecount = 0, watermeloncount = 0, pumpkincount = 0, waterbarrelcount = 0;
     public GameObject levelComplete;
     public GameObject Collection;
 
@@ -108,7 +106,7 @@ public class CountSelection : MonoBehaviour
         }
         if (Mytag == "waterbarrel")
         {
-            waterbarrel++;
+            waterbarrelcount++;
         }
 
         // The objective texts are refreshed and completion is checked after every single pickup.
@@ -135,10 +133,10 @@ public class CountSelection : MonoBehaviour
                 objectiveText[1].text = watermeloncount + "/" + 4;
                 objectiveText[2].text = Boxcount + "/" + 2;
                 objectiveText[3].text = strawcount + "/" + 2;
-                objectiveText[4].text = waterbarrel + "/" + 2;
+                objectiveText[4].text = waterbarrelcount + "/" + 2;
                 // The check uses >=, so collecting past a target still counts as met. For example,
                 // 7 carrots against 5 shows "7/5" and satisfies that part.
-                if (carrotcount >= 5 && watermeloncount >= 4 && Boxcount >= 2 && strawcount >= 2 && waterbarrel >= 2)
+                if (carrotcount >= 5 && watermeloncount >= 4 && Boxcount >= 2 && strawcount >= 2 && waterbarrelcount >= 2)
                 {
                     // The completion screen is shown before the collection panel is hidden.
                     levelComplete.SetActive(true);
@@ -211,8 +209,8 @@ public class CountSelection : MonoBehaviour
                 objectiveText[1].text = cabbagecount + "/" + 4;
                 objectiveText[2].text = corncount + "/" + 5;
                 objectiveText[3].text = sunflowercount + "/" + 2;
-                objectiveText[4].text = waterbarrel + "/" + 10;
-                if (pumpkincount >= 5 && cabbagecount >= 4 && corncount >= 5 && sunflowercount >= 2 && waterbarrel >= 10)
+                objectiveText[4].text = waterbarrelcount + "/" + 10;
+                if (pumpkincount >= 5 && cabbagecount >= 4 && corncount >= 5 && sunflowercount >= 2 && waterbarrelcount >= 10)
                 {
                     levelComplete.SetActive(true);
                     Collection.SetActive(false);
@@ -229,11 +227,11 @@ public class CountSelection : MonoBehaviour
             // rise only on the tags "gascylinder" and "barrel".
             case 4:
                 objectiveText[0].text = fencecount + "/" + 5;
-                objectiveText[1].text = waterbarrel + "/" + 8;
+                objectiveText[1].text = waterbarrelcount + "/" + 8;
                 objectiveText[2].text = gascylindercount + "/" + 2;
                 objectiveText[3].text = barrelcount + "/" + 2;
                 objectiveText[4].text = sunflowercount + "/" + 10;
-                if (fencecount >= 5 && waterbarrel >= 8 && gascylindercount >= 2 && barrelcount >= 2 && sunflowercount >= 10)
+                if (fencecount >= 5 && waterbarrelcount >= 8 && gascylindercount >= 2 && barrelcount >= 2 && sunflowercount >= 10)
                 {
                     levelComplete.SetActive(true);
                     Collection.SetActive(false);
@@ -337,8 +335,8 @@ public class CountSelection : MonoBehaviour
                 objectiveText[1].text = packcount + "/" + 4;
                 objectiveText[2].text = gascylindercount + "/" + 10;
                 objectiveText[3].text = corncount + "/" + 10;
-                objectiveText[4].text = waterbarrel + "/" + 10;
-                if (fencecount >= 10 && packcount >= 4 && gascylindercount >= 10 && corncount >= 10 && waterbarrel >= 10)
+                objectiveText[4].text = waterbarrelcount + "/" + 10;
+                if (fencecount >= 10 && packcount >= 4 && gascylindercount >= 10 && corncount >= 10 && waterbarrelcount >= 10)
                 {
                     levelComplete.SetActive(true);
                     Collection.SetActive(false);
@@ -375,9 +373,9 @@ public class CountSelection : MonoBehaviour
                 objectiveText[0].text = carrotcount + "/" + 13;
                 objectiveText[1].text = Boxcount + "/" + 8;
                 objectiveText[2].text = strawcount + "/" + 8;
-                objectiveText[3].text = waterbarrel + "/" + 20;
+                objectiveText[3].text = waterbarrelcount + "/" + 20;
                 objectiveText[4].text = gascylindercount + "/" + 2;
-                if (carrotcount >= 13 && Boxcount >= 8 && strawcount >= 8 && waterbarrel >= 20 && gascylindercount >= 2)
+                if (carrotcount >= 13 && Boxcount >= 8 && strawcount >= 8 && waterbarrelcount >= 20 && gascylindercount >= 2)
                 {
                     levelComplete.SetActive(true);
                     Collection.SetActive(false);
@@ -415,8 +413,8 @@ public class CountSelection : MonoBehaviour
                     objectiveText[1].text = sunflowercount + "/" + 20;
                     objectiveText[2].text = barrelcount + "/" + 20;
                     objectiveText[3].text = fencecount + "/" + 30;
-                    objectiveText[4].text = waterbarrel + "/" + 15;
-                    if (carrotcount >= 20 && sunflowercount >= 20 && barrelcount >= 20 && fencecount >= 30 && waterbarrel >= 15)
+                    objectiveText[4].text = waterbarrelcount + "/" + 15;
+                    if (carrotcount >= 20 && sunflowercount >= 20 && barrelcount >= 20 && fencecount >= 30 && waterbarrelcount >= 15)
                     {
                         levelComplete.SetActive(true);
                         Collection.SetActive(false);
@@ -478,7 +476,7 @@ public class CountSelection : MonoBehaviour
                 objectiveText[2].text = Boxcount + "/" + 2;
                 objectiveText[3].text = strawcount + "/" + 2;
 
-                objectiveText[4].text = waterbarrel + "/" + 2;
+                objectiveText[4].text = waterbarrelcount + "/" + 2;
 
                 // The dialogue gets the same icons and texts as the objective panel. Only the
                 // objective panel is refreshed on later pickups.
@@ -491,7 +489,7 @@ public class CountSelection : MonoBehaviour
                 dialogueText[1].text = watermeloncount + "/" + 4;
                 dialogueText[2].text = Boxcount + "/" + 2;
                 dialogueText[3].text = strawcount + "/" + 2;
-                dialogueText[4].text = waterbarrel + "/" + 2;
+                dialogueText[4].text = waterbarrelcount + "/" + 2;
 
                 break;
             // This order must match LevelSelection case 1: carrot, box, pack, cabbage, watermelon.
@@ -564,7 +562,7 @@ public class CountSelection : MonoBehaviour
                 objectiveText[2].text = corncount + "/" + 5;
                 objectiveText[3].text = sunflowercount + "/" + 2;
 
-                objectiveText[4].text = waterbarrel + "/" + 10;
+                objectiveText[4].text = waterbarrelcount + "/" + 10;
 
                 dialogueImage[0].GetComponent<Image>().sprite = pumpkin;
                 dialogueImage[1].GetComponent<Image>().sprite = cabbage;
@@ -576,7 +574,7 @@ public class CountSelection : MonoBehaviour
                 dialogueText[2].text = corncount + "/" + 5;
                 dialogueText[3].text = sunflowercount + "/" + 2;
 
-                dialogueText[4].text = waterbarrel + "/" + 10;
+                dialogueText[4].text = waterbarrelcount + "/" + 10;
 
                 break;
             // This order must match LevelSelection case 4: fence, water barrel, gas cylinder,
@@ -589,7 +587,7 @@ public class CountSelection : MonoBehaviour
                 _objectiveImage[3].GetComponent<Image>().sprite = barrel;
                 _objectiveImage[4].GetComponent<Image>().sprite = sunflower;
                 objectiveText[0].text = fencecount + "/" + 5;
-                objectiveText[1].text = waterbarrel + "/" + 8;
+                objectiveText[1].text = waterbarrelcount + "/" + 8;
                 objectiveText[2].text = gascylindercount + "/" + 2;
                 objectiveText[3].text = barrelcount + "/" + 2;
 
@@ -601,7 +599,7 @@ public class CountSelection : MonoBehaviour
                 dialogueImage[3].GetComponent<Image>().sprite = barrel;
                 dialogueImage[4].GetComponent<Image>().sprite = sunflower;
                 dialogueText[0].text = fencecount + "/" + 5;
-                dialogueText[1].text = waterbarrel + "/" + 8;
+                dialogueText[1].text = waterbarrelcount + "/" + 8;
                 dialogueText[2].text = gascylindercount + "/" + 2;
                 dialogueText[3].text = barrelcount + "/" + 2;
 
@@ -735,7 +733,7 @@ public class CountSelection : MonoBehaviour
                 objectiveText[2].text = gascylindercount + "/" + 10;
                 objectiveText[3].text = corncount + "/" + 10;
 
-                objectiveText[4].text = waterbarrel + "/" + 10;
+                objectiveText[4].text = waterbarrelcount + "/" + 10;
 
                 dialogueImage[0].GetComponent<Image>().sprite = fence;
                 dialogueImage[1].GetComponent<Image>().sprite = pack;
@@ -747,7 +745,7 @@ public class CountSelection : MonoBehaviour
                 dialogueText[2].text = gascylindercount + "/" + 10;
                 dialogueText[3].text = corncount + "/" + 10;
 
-                dialogueText[4].text = waterbarrel + "/" + 10;
+                dialogueText[4].text = waterbarrelcount + "/" + 10;
                 break;
             // This order must match LevelSelection case 10: pumpkin, straw, box, carrot,
             // watermelon.
@@ -787,7 +785,7 @@ public class CountSelection : MonoBehaviour
                 objectiveText[0].text = carrotcount+ "/"+13;
                 objectiveText[1].text = Boxcount + "/" +8;
                 objectiveText[2].text = strawcount+"/"+8;
-                objectiveText[3].text = waterbarrel + "/" + 20;
+                objectiveText[3].text = waterbarrelcount + "/" + 20;
 
                 objectiveText[4].text = gascylindercount + "/" + 2;
 
@@ -799,7 +797,7 @@ public class CountSelection : MonoBehaviour
                 dialogueText[0].text = carrotcount + "/" + 13;
                 dialogueText[1].text = Boxcount + "/" + 8;
                 dialogueText[2].text = strawcount + "/" + 8;
-                dialogueText[3].text = waterbarrel + "/" + 20;
+                dialogueText[3].text = waterbarrelcount + "/" + 20;
 
                 dialogueText[4].text = gascylindercount + "/" + 2;
                 break;
@@ -846,7 +844,7 @@ public class CountSelection : MonoBehaviour
                 objectiveText[2].text = barrelcount + "/" + 20;
                 objectiveText[3].text = fencecount + "/" + 30;
 
-                objectiveText[4].text = waterbarrel + "/" + 15;
+                objectiveText[4].text = waterbarrelcount + "/" + 15;
 
                 dialogueImage[0].GetComponent<Image>().sprite = carrot;
                 dialogueImage[1].GetComponent<Image>().sprite = sunflower;
@@ -858,7 +856,7 @@ public class CountSelection : MonoBehaviour
                 dialogueText[2].text = barrelcount + "/" + 20;
                 dialogueText[3].text = fencecount + "/" + 30;
 
-                dialogueText[4].text = waterbarrel + "/" + 15;
+                dialogueText[4].text = waterbarrelcount + "/" + 15;
 
                 break;
             // This order must match LevelSelection case 14: carrot, watermelon, pumpkin, fence,
