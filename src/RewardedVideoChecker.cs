@@ -31,7 +31,7 @@ public class RewardedVideoChecker : MonoBehaviour {
 
 	}
 	public void GiveReward(){
-		onRewardedVideoFinishedActinons ();
+		onRewardedVideoFinishedActions ();
 		// The flags are reset before the reward code runs, so the reward is given once and not on
 		// every frame.
 		PlayerPrefs.SetString ("RewardedVideoFinished", "no");
@@ -46,11 +46,11 @@ public class RewardedVideoChecker : MonoBehaviour {
 		rewardedNotAvailableDlg.SetActive (true);
 		// Reset so the dialog opens once for each close that happened without a shown event.
 		PlayerPrefs.SetString ("RewardedNotShown", "no");
-		onRewardedVideoFinishedActinons ();
+		onRewardedVideoFinishedActions ();
 
 	}
 
-	private void onRewardedVideoFinishedActinons(){
+	private void onRewardedVideoFinishedActions(){
 		PlayerPrefs.SetString ("ActiveRewardedButton", "no");
 		getMoreCoinsButton.SetActive (false);
 	}
