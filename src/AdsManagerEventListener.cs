@@ -21,11 +21,10 @@ public class AdsManagerEventListener : MonoBehaviour
 		// AdsManager
 		try
 		{
-			System.Type type = typeof(AdsManager);
 			// AdsManager is found by search because Instance is set only in AdsManager.Start,
 			// which may not have run yet. If none is found only a warning is logged, and the
 			// handlers below require adsManager to be set.
-			adsManager = FindObjectOfType(type) as AdsManager;
+			adsManager = FindObjectOfType(typeof(AdsManager)) as AdsManager;
             if (adsManager == null)
             {
                 Debug.LogWarning("AdsManager not initialized.");
